@@ -56,7 +56,7 @@ namespace GraphEntities {
     /// </summary>
     public double[][] AsMassOfDoubleMass() {
       Point [] points = m_points.ToArray();
-      double [][] massOfDoubleMass = new double[(int)points.Length][];
+      double [][] massOfDoubleMass = new double[points.Length][];
 
       for (int i = 0; i <= points.Length - 1; i++) {
         massOfDoubleMass[i] = new double [] { points[i].XCoordinate, points[i].YCoordinate }; 
@@ -67,7 +67,7 @@ namespace GraphEntities {
 
     public double [] GetXValues() {
       Point [] points = m_points.ToArray();
-      double [] xValues = new double[(int)points.Length];
+      double [] xValues = new double[points.Length];
       for(int i = 0; i <= points.Length - 1; i++) {
         xValues[i] = points[i].XCoordinate;
       }
@@ -77,7 +77,7 @@ namespace GraphEntities {
 
     public double [] GetYValues() {
       Point [] points = m_points.ToArray();
-      double [] yValues = new double[(int)points.Length];
+      double [] yValues = new double[points.Length];
       for(int i = 0; i <= points.Length - 1; i++) {
         yValues[i] = points[i].YCoordinate;
       }
