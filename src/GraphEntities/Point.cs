@@ -15,8 +15,7 @@ namespace GraphEntities {
     /// Accepts only a two-element array, x then y, the same layout AsDoubleMass returns.
     /// </summary>
     public Point(double[] point) {
-      int array_length = point.Length;
-      if (array_length != 2) {
+      if (point.Length != 2) {
         throw new Exception("Cannot create Point(double[]): input massive error");
       }
       XCoordinate = point[0];

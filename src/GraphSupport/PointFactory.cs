@@ -3,9 +3,8 @@ using System;
 namespace GraphSupport {
     static class PointFactory {
     internal static GraphEntities.Point FromDoubleArray(double[] doubleCouple) {
-      int array_length = doubleCouple.Length;
       // Anything but an exact (x, y) pair is rejected rather than truncated or padded.
-      if (array_length != 2) {
+      if (doubleCouple.Length != 2) {
         throw new Exception("Points new(double[][]): double massive format error");
       }
 
