@@ -1,4 +1,3 @@
-using GraphEntities;
 using System;
 
 namespace GraphEntities {
